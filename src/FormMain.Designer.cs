@@ -469,7 +469,6 @@ namespace Election_Simulator
             this.gridTotalsSimulation.ReadOnly = true;
             this.gridTotalsSimulation.RowHeadersVisible = false;
             this.gridTotalsSimulation.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.gridTotalsSimulation.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullColumnSelect;
             this.gridTotalsSimulation.Size = new System.Drawing.Size(107, 187);
             this.gridTotalsSimulation.TabIndex = 16;
             // 
@@ -488,6 +487,8 @@ namespace Election_Simulator
             this.ColumnTotal.ReadOnly = true;
             this.ColumnTotal.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.ColumnTotal.Width = 50;
+            // Mono checks the columns' sort modes when this is set, so it follows them.
+            this.gridTotalsSimulation.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullColumnSelect;
             // 
             // gridSteps
             // 
@@ -561,7 +562,6 @@ namespace Election_Simulator
             this.gridTotals.ReadOnly = true;
             this.gridTotals.RowHeadersVisible = false;
             this.gridTotals.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.gridTotals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullColumnSelect;
             this.gridTotals.Size = new System.Drawing.Size(108, 187);
             this.gridTotals.TabIndex = 18;
             // 
@@ -580,6 +580,8 @@ namespace Election_Simulator
             this.dataGridViewTextBoxColumn7.ReadOnly = true;
             this.dataGridViewTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.dataGridViewTextBoxColumn7.Width = 50;
+            // Mono checks the columns' sort modes when this is set, so it follows them.
+            this.gridTotals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullColumnSelect;
             // 
             // radDropDownListScenarios
             // 
