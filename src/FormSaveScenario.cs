@@ -22,11 +22,11 @@ namespace Election_Simulator
             if (textBoxName.Text.Length == 0 || textBoxName.Text.Contains("~"))
             {
                 MessageBox.Show("A scenario name must not be empty or contain '~'.");
-                DialogResult = DialogResult.None;
                 return;
             }
 
             Globals.currentScenario = textBoxName.Text;
+            DialogResult = DialogResult.OK;
         }
     }
 }

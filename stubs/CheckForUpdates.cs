@@ -28,10 +28,13 @@ namespace BLSoft
             return null;
         }
 
+        /// <summary>
+        /// Compares as versions; build metadata after a '+' takes no part, as in semantic versioning.
+        /// </summary>
         public static bool IsUpToDate(string product, string version)
         {
             string current = GetCurrentVersion(product);
-            return current.Length > 0 && new Version(version) >= new Version(current);
+            return current.Length > 0 && new Version(version.Split('+')[0]) >= new Version(current.Split('+')[0]);
         }
 
         /// <summary>
