@@ -777,6 +777,7 @@ namespace Election_Simulator
                                 Globals.db.m_dbCommand.ExecuteNonQuery();
                                 Globals.db.m_dbCommand.CommandText = string.Format("UPDATE elc_candidates SET cnd_votes = 0 WHERE cnd_ridingID = {0}", m_ridingIDs[ind + 1]);
                                 Globals.db.m_dbCommand.ExecuteNonQuery();
+                                tran.Commit();
 
                                 continue;
                             }

@@ -40,11 +40,14 @@ namespace ReaderUtils
         }
 
         /// <summary>
-        /// Opens the day's log in the desktop's viewer.
+        /// Opens the day's log in the desktop's viewer, through xdg-open: Mono's shell execute does
+        /// not reach it.
         /// </summary>
         public static void ShowCurrentLog()
         {
-            Process.Start(CurrentLogFile);
+            ProcessStartInfo info = new ProcessStartInfo("xdg-open", "\"" + CurrentLogFile + "\"");
+            info.UseShellExecute = false;
+            Process.Start(info);
         }
     }
 }

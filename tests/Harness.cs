@@ -236,6 +236,15 @@ namespace Election_Simulator.Tests
             worker.RunWorkerCompleted -= completed;
         }
 
+        /// <summary>
+        /// Presses Play; the test then drives the clock itself.
+        /// </summary>
+        public static void Play(FormMain form)
+        {
+            Get<Button>(form, "btnStartTicker").PerformClick();
+            Get<Timer>(form, "timerSimulate").Stop();
+        }
+
         public static void WaitFor(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
