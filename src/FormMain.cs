@@ -926,12 +926,12 @@ namespace Election_Simulator
 
         private void radMenuItemReportABug_Click(object sender, EventArgs e)
         {
-            Process.Start("http://support.vendor.example");
+            Process.Start("xdg-open", "http://support.vendor.example");
         }
 
         private void radMenuItemContact_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/contact/");
+            Process.Start("xdg-open", "http://www.vendor.example/contact/");
         }
 
         private void radMenuItemReleaseNotes_Click(object sender, EventArgs e)
@@ -939,7 +939,7 @@ namespace Election_Simulator
             string releaseNotesURL = CheckForUpdates.GetReleaseNotesURL(Application.ProductName);
             if ((releaseNotesURL != null) && (releaseNotesURL.Length > 0))
             {
-                Process.Start(releaseNotesURL);            
+                Process.Start("xdg-open", releaseNotesURL);
             }
             else
             {
@@ -1175,7 +1175,7 @@ namespace Election_Simulator
             {
                 try
                 {
-                    Process.Start( CheckForUpdates.GetInstallerURL(Application.ProductName) );
+                    Process.Start("xdg-open", CheckForUpdates.GetInstallerURL(Application.ProductName));
                 }
                 catch (Exception excp)
                 {

@@ -40,14 +40,11 @@ namespace ReaderUtils
         }
 
         /// <summary>
-        /// Opens the day's log in the desktop's viewer, through xdg-open: Mono's shell execute does
-        /// not reach it.
+        /// Opens the day's log in the desktop's viewer.
         /// </summary>
         public static void ShowCurrentLog()
         {
-            ProcessStartInfo info = new ProcessStartInfo("xdg-open", "\"" + CurrentLogFile + "\"");
-            info.UseShellExecute = false;
-            Process.Start(info);
+            Process.Start("xdg-open", "\"" + CurrentLogFile + "\"");
         }
     }
 }

@@ -26,6 +26,8 @@ namespace Election_Simulator.Tests
         public const string Database = "elector_test";
         public static readonly DateTime ElectionDate = new DateTime(2025, 4, 28);
 
+        static readonly string SystemPath = Environment.GetEnvironmentVariable("PATH");
+
         public readonly string DataDir;
         public readonly List<string> Messages = new List<string>();
 
@@ -54,6 +56,13 @@ namespace Election_Simulator.Tests
                 new MySqlCommand("DROP DATABASE IF EXISTS " + Database + "; CREATE DATABASE " + Database + "; USE " + Database + ";" +
                     File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")) + ELECTION, conn).ExecuteNonQuery();
             }
+
+            // xdg-open, which opens the log and the web pages, notes what it is given instead.
+            string bin = Path.Combine(root, "bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + Path.Combine(root, "opened") + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + Path.Combine(bin, "xdg-open") + "'").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + SystemPath);
 
             // A new process starts with no scenarios.
             Globals.scenarios.Clear();
@@ -85,6 +94,16 @@ namespace Election_Simulator.Tests
         public static string UpdatesFile
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CheckForUpdates.tsv"); }
+        }
+
+        /// <summary>
+        /// What xdg-open was asked to open, once it has been asked count times.
+        /// </summary>
+        public string[] Opened(int count)
+        {
+            string file = Path.Combine(Path.GetDirectoryName(DataDir), "opened");
+            WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length == count);
+            return File.ReadAllLines(file);
         }
 
         public string ScenarioFile

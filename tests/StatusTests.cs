@@ -50,23 +50,23 @@ namespace Election_Simulator.Tests
             form = Start();
             Assert.Equal("An update is available for " + product, Status(form).Text);
             Assert.True(Status(form).IsLink);
+            Status(form).PerformClick();
+            Get<RadMenuItem>(form, "radMenuItemReleaseNotes").PerformClick();
+            Assert.Equal(new[] { "http://installer.example", "http://notes.example" }, Opened(2).OrderBy(o => o));
         }
 
         [Fact]
-        public void HelpMenu_ReadLogsOpensTheDaysLog_AboutNamesTheProgram_ExitSaves()
+        public void HelpMenu_OpensLogAndPages_AboutNamesTheProgram_ExitSaves()
         {
-            string bin = Path.Combine(DataDir, "bin");
-            string opened = Path.Combine(DataDir, "opened");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x '" + Path.Combine(bin, "xdg-open") + "'").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
             File.WriteAllLines(ScenarioFile, new[] { "Run~A|B|" });
             FormMain form = Start();
 
             Get<RadMenuItem>(form, "radMenuItemReadLogs").PerformClick();
-            WaitFor(() => File.Exists(opened));
-            Assert.Contains("Application Launched", File.ReadAllText(File.ReadAllText(opened).Trim()));
+            Get<RadMenuItem>(form, "radMenuItemReportABug").PerformClick();
+            Get<RadMenuItem>(form, "radMenuItemContact").PerformClick();
+            string[] opened = Opened(3).OrderBy(o => o).ToArray();
+            Assert.Contains("Application Launched", File.ReadAllText(opened[0]));
+            Assert.Equal(new[] { "http://support.vendor.example", "http://www.vendor.example/contact/" }, opened.Skip(1));
 
             string about = null;
             Answering(() => Get<RadMenuItem>(form, "radMenuItemAbout").PerformClick(), dialog =>
