@@ -18,7 +18,7 @@ namespace ReaderUtils
         /// <summary>
         /// One file a day, in the application-data folder under the program's product name.
         /// </summary>
-        public static string CurrentLogFile
+        static string CurrentLogFile
         {
             get
             {

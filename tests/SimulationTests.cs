@@ -82,6 +82,7 @@ namespace Election_Simulator.Tests
             Assert.Equal("6 18", string.Join(" ", Query("SELECT (SELECT count(*) FROM datafeed_report), (SELECT count(*) FROM datafeed_report_candidate)").Single()));
             Assert.Equal("Simulation Complete", form.Controls.OfType<StatusStrip>().Single().Items[0].Text);
             Assert.Equal("Play", Get<Button>(form, "btnStartTicker").Text);
+            Assert.Equal("Simulation Complete", Query("SELECT status FROM agent_status").Single()[0]);
             DataGridView totals = Get<DataGridView>(form, "gridTotalsSimulation");
             Assert.Equal(new[] { 1, 1, 0 }, totals.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[1].Value));
             Assert.Equal("C", totals[0, 2].Value);
