@@ -9,9 +9,10 @@ namespace BLSoft
     public static class CheckForUpdates
     {
         /// <summary>
-        /// The product's fields, or null when it has no line (or there is no file).
+        /// Field index of the product's line (1 version, 2 release notes, 3 installer), or "" when
+        /// the product has no line (or there is no file).
         /// </summary>
-        private static string[] Lookup(string product)
+        private static string Field(string product, int index)
         {
             string fileName = Path.Combine(Path.GetDirectoryName(typeof(CheckForUpdates).Assembly.Location), "CheckForUpdates.tsv");
             if (File.Exists(fileName))
@@ -21,11 +22,11 @@ namespace BLSoft
                     string[] fields = line.Split('\t');
                     if (fields.Length == 4 && fields[0] == product)
                     {
-                        return fields;
+                        return fields[index];
                     }
                 }
             }
-            return null;
+            return string.Empty;
         }
 
         /// <summary>
@@ -42,20 +43,17 @@ namespace BLSoft
         /// </summary>
         public static string GetCurrentVersion(string product)
         {
-            string[] fields = Lookup(product);
-            return fields == null ? string.Empty : fields[1];
+            return Field(product, 1);
         }
 
         public static string GetReleaseNotesURL(string product)
         {
-            string[] fields = Lookup(product);
-            return fields == null ? string.Empty : fields[2];
+            return Field(product, 2);
         }
 
         public static string GetInstallerURL(string product)
         {
-            string[] fields = Lookup(product);
-            return fields == null ? string.Empty : fields[3];
+            return Field(product, 3);
         }
     }
 }
