@@ -175,8 +175,8 @@ namespace Election_Simulator
                 return;
             }
 
-            int port = 3306;
-            int.TryParse(Globals.MySQLPort, out port);
+            int port;
+            port = int.TryParse(Globals.MySQLPort, out port) ? port : 3306;
 
             m_agentStatus = new AgentStatus(
                 Globals.MySQLServer,
@@ -490,6 +490,8 @@ namespace Election_Simulator
                 btnStartTicker.ImageIndex = 0;
 
                 timerSimulate.Stop();
+                // A step still being written keeps Play off until RunWorkerCompleted.
+                btnStartTicker.Enabled = !bgWorkerSimulate.IsBusy;
 
                 m_paused = false;
                 btnPauseTicker.Text = "Pause";
@@ -641,7 +643,7 @@ namespace Election_Simulator
             if ((m_seconds % (60 * Globals.minutesPerStep) == 0) && (!bgWorkerSimulate.IsBusy))
             {
                 // Pause stays disabled while a step is being written. RunWorkerCompleted turns it
-                // back on.
+                // back on if the run has not been stopped.
                 btnPauseTicker.Enabled = false;
                 // Step 0's scenario was already applied on Play. Each later boundary reads the
                 // next row, so row k feeds step k+1. A null row keeps the current scenario.
@@ -687,7 +689,8 @@ namespace Election_Simulator
             }
             else
             {
-                btnPauseTicker.Enabled = btnStartTicker.Enabled = true;
+                btnStartTicker.Enabled = true;
+                btnPauseTicker.Enabled = m_running;
             }
 
             int gridRow = 0;
@@ -710,13 +713,14 @@ namespace Election_Simulator
         /// </summary>
         private void bgWorkerSimulate_DoWork(object sender, DoWorkEventArgs e)
         {
+            MySqlCommand cmdUpdateCandidate = null;
             try
             {
                 if (Globals.db.Connect())
                 {
                     // One prepared command, reused for every candidate in every riding of this
                     // step.
-                    MySqlCommand cmdUpdateCandidate = new MySqlCommand("UPDATE elc_candidates SET cnd_votes=@votes WHERE ID=@id", Globals.db.m_dbConn);
+                    cmdUpdateCandidate = new MySqlCommand("UPDATE elc_candidates SET cnd_votes=@votes WHERE ID=@id", Globals.db.m_dbConn);
                     cmdUpdateCandidate.Parameters.AddWithValue("@votes", 0);
                     cmdUpdateCandidate.Parameters.AddWithValue("@id", 0);
                     cmdUpdateCandidate.Prepare();
@@ -905,6 +909,11 @@ namespace Election_Simulator
             catch (Exception excp)
             {
                 ErrorLog.Log(ErrorLogType.ErrorLogException, excp.Message);
+                if (cmdUpdateCandidate != null)
+                {
+                    cmdUpdateCandidate.Dispose();
+                }
+                Globals.db.Disconnect();
             }
         }
 

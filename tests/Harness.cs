@@ -78,7 +78,7 @@ namespace Election_Simulator.Tests
             File.Delete(UpdatesFile);
         }
 
-        static string ConnectionString(string database)
+        public static string ConnectionString(string database)
         {
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
             builder.Server = Server;

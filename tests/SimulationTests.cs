@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -143,6 +144,39 @@ namespace Election_Simulator.Tests
             Assert.Equal("Play", Get<Button>(form, "btnStartTicker").Text);
             Assert.Equal("0:00", Get<TextBox>(form, "textBoxClock").Text);
             Assert.True(Get<RadSpinEditor>(form, "radSpinEditorSteps").Enabled);
+        }
+
+        /// <summary>
+        /// Stop while a step is still being written (the test holds North's row) keeps Play off
+        /// until the step ends, so no new run resets the database or the scenario under it.
+        /// </summary>
+        [Fact]
+        public void StopDuringAStep_HoldsPlayUntilTheStepEnds()
+        {
+            File.WriteAllLines(ScenarioFile, new[] { "Run~A|B|" });
+            FormMain form = Start();
+            Settings(form, 3, "Run");
+            Button start = Get<Button>(form, "btnStartTicker");
+            Play(form);
+
+            using (MySqlConnection conn = new MySqlConnection(ConnectionString(Database)))
+            {
+                conn.Open();
+                MySqlTransaction hold = conn.BeginTransaction();
+                new MySqlCommand("UPDATE elc_riding SET rdg_pollsreporting = 5 WHERE rdg_datafeedID = 1", conn, hold).ExecuteNonQuery();
+                for (int second = 0; second < 60; second++)
+                {
+                    Raise(form, "timerSimulate_Tick");
+                }
+                start.PerformClick();
+                Assert.False(start.Enabled);
+                start.PerformClick();
+                hold.Rollback();
+            }
+
+            WaitFor(() => start.Enabled);
+            Assert.Equal("Play", start.Text);
+            Assert.Equal(new[] { "1 33", "2 1", "3 0" }, Polls());
         }
 
         [Fact]
