@@ -242,12 +242,20 @@ namespace Election_Simulator.Tests
             bool done = false;
             RunWorkerCompletedEventHandler completed = delegate { done = true; };
             worker.RunWorkerCompleted += completed;
+            TickToNextStep(form);
+            WaitFor(() => done);
+            worker.RunWorkerCompleted -= completed;
+        }
+
+        /// <summary>
+        /// Ticks the countdown to the next step boundary, where the step's writes start.
+        /// </summary>
+        public static void TickToNextStep(FormMain form)
+        {
             for (int second = 0; second < Globals.minutesPerStep * 60; second++)
             {
                 Raise(form, "timerSimulate_Tick");
             }
-            WaitFor(() => done);
-            worker.RunWorkerCompleted -= completed;
         }
 
         /// <summary>

@@ -164,10 +164,7 @@ namespace Election_Simulator.Tests
                 conn.Open();
                 MySqlTransaction hold = conn.BeginTransaction();
                 new MySqlCommand("UPDATE elc_riding SET rdg_pollsreporting = 5 WHERE rdg_datafeedID = 1", conn, hold).ExecuteNonQuery();
-                for (int second = 0; second < 60; second++)
-                {
-                    Raise(form, "timerSimulate_Tick");
-                }
+                TickToNextStep(form);
                 start.PerformClick();
                 Assert.False(start.Enabled);
                 start.PerformClick();
