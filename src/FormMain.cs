@@ -280,12 +280,12 @@ namespace Election_Simulator
                             m_mainPartyCandidatesPerRiding[currentRiding]++;
                         }
 
-                        Candidate cadidate = new Candidate();
-                        cadidate.party = rdr.GetString(2);
-                        cadidate.votes = 0;
-                        cadidate.candidateID = rdr.GetInt32(0);
+                        Candidate candidate = new Candidate();
+                        candidate.party = rdr.GetString(2);
+                        candidate.votes = 0;
+                        candidate.candidateID = rdr.GetInt32(0);
 
-                        currentRidingCandidates.Add(cadidate);
+                        currentRidingCandidates.Add(candidate);
                     }
                 }
                 rdr.Close();
