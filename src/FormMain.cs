@@ -98,7 +98,7 @@ namespace Election_Simulator
 
         #endregion support classes
 
-        #region support classes
+        #region election data
 
         List<int> m_totalPolls = new List<int>();
         Dictionary<string, int> m_partyIDs = new Dictionary<string, int>();
@@ -133,7 +133,7 @@ namespace Election_Simulator
         const string SCENARIOS_FILENAME = @"\{0}{1}{2}.txt";
         const string MYSQL_DATETIME_FORMAT = "yyyy-MM-dd";
 
-        #endregion support classes
+        #endregion election data
 
         /// <summary>
         /// Constructor
