@@ -244,8 +244,7 @@ namespace Election_Simulator
                         gridDisplayScenario[2, gridInd].Value = string.Empty;
 
                         m_ridingIDs.Add(rdr.GetInt32(1), rdr.GetInt32(0));
-                        Riding riding = new Riding();
-                        m_ridings.Add(riding);
+                        m_ridings.Add(new Riding());
 
                         m_totalPolls.Add(rdr.GetInt32(3));
 
@@ -602,14 +601,13 @@ namespace Election_Simulator
 
                 for (int ind = 0; ind < m_ridings.Count; ind++)
                 {
-                    string party = (partiesAsArray[ind].Length == 0) ? string.Empty : partiesAsArray[ind];
+                    string party = partiesAsArray[ind];
                     m_ridings[ind].partyLeading = party;
                     // A riding with no leading party keeps its old profile; DoWork skips it
                     // anyway.
                     if (party.Length > 0)
                     {
-                        int randValue = rand.Next(0, m_profiles.Count);
-                        m_ridings[ind].profile = randValue;
+                        m_ridings[ind].profile = rand.Next(0, m_profiles.Count);
                         m_mainParties[party]++;
                     }
                 }
@@ -744,7 +742,7 @@ namespace Election_Simulator
                                 }
                                 else
                                 {
-                                    polls = (int)(m_totalPolls[ind] * ((double)m_stepsIndex / (double)m_steps));
+                                    polls = (int)(m_totalPolls[ind] * ((double)m_stepsIndex / m_steps));
                                 }
 
                                 // Once a run has begun, a led riding never shows zero polls, even
