@@ -37,7 +37,7 @@ namespace Election_Simulator
             this.gridScenario = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumnID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.dataGridViewComboBoxColumn2 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.radMenu1 = new Telerik.WinControls.UI.RadMenu();
             this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItemExit = new Telerik.WinControls.UI.RadMenuItem();
@@ -68,7 +68,7 @@ namespace Election_Simulator
             this.gridDisplayScenario = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewComboBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.radPageViewPageScenarios = new Telerik.WinControls.UI.RadPageViewPage();
             this.radDropDownListEditScenarios = new Telerik.WinControls.UI.RadDropDownList();
             this.radDropDownButtonEditScenarios = new Telerik.WinControls.UI.RadDropDownButton();
@@ -282,7 +282,7 @@ namespace Election_Simulator
             this.gridScenario.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumnID,
             this.dataGridViewTextBoxColumn1,
-            this.dataGridViewTextBoxColumn2});
+            this.dataGridViewComboBoxColumn2});
             this.gridScenario.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.gridScenario.Location = new System.Drawing.Point(3, 34);
             this.gridScenario.MultiSelect = false;
@@ -311,12 +311,12 @@ namespace Election_Simulator
             this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewTextBoxColumn1.Width = 236;
             // 
-            // dataGridViewTextBoxColumn2
+            // dataGridViewComboBoxColumn2
             // 
-            this.dataGridViewTextBoxColumn2.HeaderText = "Party Leading/Won";
-            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewTextBoxColumn2.Width = 90;
+            this.dataGridViewComboBoxColumn2.HeaderText = "Party Leading/Won";
+            this.dataGridViewComboBoxColumn2.Name = "dataGridViewComboBoxColumn2";
+            this.dataGridViewComboBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewComboBoxColumn2.Width = 90;
             // 
             // radMenu1
             // 
@@ -614,7 +614,7 @@ namespace Election_Simulator
             this.gridDisplayScenario.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn4,
             this.dataGridViewTextBoxColumn5,
-            this.dataGridViewComboBoxColumn2});
+            this.dataGridViewTextBoxColumn2});
             this.gridDisplayScenario.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.gridDisplayScenario.Location = new System.Drawing.Point(3, 34);
             this.gridDisplayScenario.MultiSelect = false;
@@ -644,14 +644,14 @@ namespace Election_Simulator
             this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewTextBoxColumn5.Width = 236;
             // 
-            // dataGridViewComboBoxColumn2
+            // dataGridViewTextBoxColumn2
             // 
-            this.dataGridViewComboBoxColumn2.HeaderText = "Party Leading/Won";
-            this.dataGridViewComboBoxColumn2.Name = "dataGridViewComboBoxColumn2";
-            this.dataGridViewComboBoxColumn2.ReadOnly = true;
-            this.dataGridViewComboBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewComboBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewComboBoxColumn2.Width = 90;
+            this.dataGridViewTextBoxColumn2.HeaderText = "Party Leading/Won";
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn2.Width = 90;
             // 
             // radPageViewPageScenarios
             // 
@@ -863,7 +863,7 @@ namespace Election_Simulator
         private System.Windows.Forms.DataGridView gridDisplayScenario;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewComboBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private Telerik.WinControls.UI.RadDropDownList radDropDownListScenarios;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSim;
@@ -881,6 +881,6 @@ namespace Election_Simulator
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumnID;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataGridViewComboBoxColumn2;
     }
 }
