@@ -30,7 +30,6 @@ namespace Election_Simulator.Tests
         [Fact]
         public void Preferences_AreThereAgainAtTheNextStart()
         {
-            DateTime date = new DateTime(2025, 4, 28);
             Start(Preferences(timeline: true)).Close();
 
             string[] shown = null;
@@ -43,7 +42,7 @@ namespace Election_Simulator.Tests
                 Press("btnOK")(dialog);
             });
 
-            Assert.Equal(new[] { Server, Database, User, Password, DataDir, "3306", date.ToString("d"), "True" }, shown);
+            Assert.Equal(new[] { Server, Database, User, Password, DataDir, "3306", ElectionDate.ToString("d"), "True" }, shown);
             Assert.True(form.Visible);
         }
 
